@@ -1,0 +1,9 @@
+namespace Common
+{
+    using System;
+    using System.Collections.Generic;
+    
+    public partial class GetDeliveryNoteCategoriesByBagSeal_Result
+    {
+    }
+}
