@@ -43,7 +43,7 @@ INSERT INTO Packages VALUES
     (1, 1, 8, 2), (2, 2, 4, 0), (3, 3, 6, 0),
     (4, 4, 19, 0), (5, 5, 12, 0), (6, 6, 30, 0);
 
-INSERT INTO Dispatches VALUES (1, 1, 'SEAL-000123');
+INSERT INTO Dispatches VALUES (1, 1, 'SEAL-000123', 1);
 
 INSERT INTO DispatchPackages VALUES
     (1, 1, 1), (1, 2, 1), (1, 3, 1),

@@ -85,7 +85,8 @@ CREATE TABLE Packages (
 CREATE TABLE Dispatches (
     DispatchId int NOT NULL PRIMARY KEY,
     InvoiceId int NOT NULL REFERENCES Invoices,
-    BagSeal nvarchar(50) NOT NULL
+    BagSeal nvarchar(50) NOT NULL,
+    DeliveryId int NULL
 );
 
 CREATE TABLE DispatchPackages (

@@ -21,8 +21,8 @@ INSERT INTO Workloads VALUES (1, 1, 2, 'REF-1', '2026-11-02 08:00:00'), (2, 1, 2
 INSERT INTO Invoices VALUES (1, 1, 1, '2026-11-02 17:00:00', 0), (2, 1, 2, '2026-11-03 17:00:00', 1);
 INSERT INTO InvoiceItems VALUES (1, 1, 1, 3, 0, 0), (2, 1, 2, 2, 0, 0), (3, 1, 3, 7, 2, 0), (4, 2, 3, 4, 1, 1);
 INSERT INTO Packages VALUES (1, 1, 2, 1), (2, 2, 2, 0), (3, 3, 7, 0), (4, 4, 4, 0), (5, 1, 1, 0);
-INSERT INTO Dispatches VALUES (1, 1, 'SEAL-1'), (2, 2, 'SEAL-2');
-INSERT INTO DispatchPackages VALUES (1, 1, 1), (1, 2, 1), (1, 3, 2), (1, 5, 2), (2, 4, 1);";
+INSERT INTO Dispatches VALUES (1, 1, 'SEAL-1', 5), (2, 2, 'SEAL-2', 6), (3, 1, 'SEAL-3', 5);
+INSERT INTO DispatchPackages VALUES (1, 1, 1), (1, 2, 1), (1, 3, 2), (3, 5, 1), (2, 4, 1);";
 
         public ReceiptPrinterTests()
         {
@@ -71,23 +71,24 @@ INSERT INTO DispatchPackages VALUES (1, 1, 1), (1, 2, 1), (1, 3, 2), (1, 5, 2), 
         }
 
         [Fact]
-        public void PrintInvoice_PricesTheDispatchedItemsAndAddsVat()
+        public void PrintInvoice_PricesTheItemsOfEveryDispatchInTheDeliveryAndAddsVat()
         {
-            var text = Print(p => ReceiptPrinter.PrintInvoice(p, new OperatorLogin { Username = "clerk" }, 1, 1, 1));
+            var text = Print(p => ReceiptPrinter.PrintInvoice(p, new OperatorLogin { Username = "clerk" }, 1, 1, 5));
 
             Assert.Contains("clerk\n", text);
             Assert.Contains("VAT no: VAT-77\n", text);
-            Assert.Contains("TAX INVOICE\n", text);
+            Assert.Contains("TAX INVOICE\n\u001B|2C\u001B|cA5\n", text);
             Assert.DoesNotContain("COPY", text);
             Assert.Contains("REF-1\u001B|300uF\u001B|bC / boss\n", text);
             Assert.Contains("Wash Type: General Wash\n", text);
             Assert.Contains(Line("  3 x M", "R 30.00") + "\n" + Line("  1 Stained x M", "R 10.00") + "\n" + Line("  2 x L", "R 24.00"), text);
             Assert.Contains(Line("  7 x M", "R 35.00") + "\n" + Line("  2 Condemned x M", "R 0.00"), text);
+            Assert.DoesNotContain("4 x M", text);
             Assert.Contains(Line("SUB TOTAL", "R 99.00"), text);
             Assert.Contains(Line("+ VAT (15%)", "R 14.85"), text);
             Assert.Contains(Line("TOTAL", "R 113.85", 21), text);
             Assert.Contains(Line("Laundry", "R 73.60") + "\n" + Line("Linen", "R 40.25"), text);
-            Assert.Contains("[Code39 1000000001]", text);
+            Assert.Contains("[Code39 1000000005]", text);
         }
 
         [Fact]
@@ -95,7 +96,7 @@ INSERT INTO DispatchPackages VALUES (1, 1, 1), (1, 2, 1), (1, 3, 2), (1, 5, 2), 
         {
             Execute("DELETE FROM Settings WHERE SettingName = 'VAT Amount'");
 
-            var text = Print(p => ReceiptPrinter.PrintInvoice(p, new OperatorLogin { Username = "clerk" }, 1, 2, 2));
+            var text = Print(p => ReceiptPrinter.PrintInvoice(p, new OperatorLogin { Username = "clerk" }, 1, 2, 6));
 
             Assert.Contains("COPY TAX INVOICE\n", text);
             Assert.Contains("Pre List Number: \u001B|2C\u001B|cA2", text);
@@ -112,8 +113,8 @@ INSERT INTO DispatchPackages VALUES (1, 1, 1), (1, 2, 1), (1, 3, 2), (1, 5, 2), 
 
             Assert.Contains("SEAL-1\n", text);
             Assert.Contains("REF-1\u001B|300uF\u001B|bC / boss\n", text);
-            Assert.Contains("Package # 1\n\u001B|N  2 x M Shirt\n  1 stained x M Shirt\n  2 x L Shirt\n\u001B|2CPackage # 2\n\u001B|N  1 x M Shirt\n  7 x M Sheet\n", text);
-            Assert.Contains(Line("Total Items", "13", 21), text);
+            Assert.Contains("Package # 1\n\u001B|N  2 x M Shirt\n  1 stained x M Shirt\n  2 x L Shirt\n\u001B|2CPackage # 2\n\u001B|N  7 x M Sheet\n", text);
+            Assert.Contains(Line("Total Items", "12", 21), text);
             Assert.Contains("[Code39 2000000001]", text);
         }
 
