@@ -119,6 +119,15 @@ INSERT INTO DispatchPackages VALUES (1, 1, 1), (1, 2, 1), (1, 3, 2), (3, 5, 1), 
         }
 
         [Fact]
+        public void EachJob_ReportsAPrinterErrorToTheCaller()
+        {
+            Assert.Throws<PosControlException>(() => ReceiptPrinter.PrintTrolleyNotes(new PosPrinter(new OfflineWriter()), 1));
+            Assert.Throws<PosControlException>(() => ReceiptPrinter.PrintPackage(new PosPrinter(new OfflineWriter()), 1));
+            Assert.Throws<PosControlException>(() => ReceiptPrinter.PrintInvoice(new PosPrinter(new OfflineWriter()), new OperatorLogin { Username = "clerk" }, 1, 1, 5));
+            Assert.Throws<PosControlException>(() => ReceiptPrinter.PrintDispatch(new PosPrinter(new OfflineWriter()), 1));
+        }
+
+        [Fact]
         public void EachJob_PrintsNothingForAnIdNotInTheDatabase()
         {
             Assert.Empty(Print(p => ReceiptPrinter.PrintTrolleyNotes(p, 99)));
@@ -140,6 +149,14 @@ INSERT INTO DispatchPackages VALUES (1, 1, 1), (1, 2, 1), (1, 3, 2), (3, 5, 1), 
             var output = new StringWriter();
             job(new PosPrinter(output));
             return output.ToString();
+        }
+
+        private class OfflineWriter : StringWriter
+        {
+            public override void Write(string value)
+            {
+                throw new PosControlException();
+            }
         }
 
         private static string Line(string left, string right, int width = 42)

@@ -81,7 +81,7 @@ namespace Common
                 }
                 catch (PosControlException ex)
                 {
-                    return;
+                    throw;
                 }
             }
         }
@@ -157,7 +157,7 @@ namespace Common
                 }
                 catch (PosControlException ex)
                 {
-                    return;
+                    throw;
                 }
             }
         }
@@ -340,7 +340,7 @@ namespace Common
                 }
                 catch (PosControlException ex)
                 {
-                    return;
+                    throw;
                 }
 
             }
@@ -445,7 +445,7 @@ namespace Common
                 }
                 catch (PosControlException ex)
                 {
-                    return;
+                    throw;
                 }
                 catch (Exception)
                 {
