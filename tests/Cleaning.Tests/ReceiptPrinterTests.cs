@@ -116,6 +116,9 @@ INSERT INTO DispatchPackages VALUES (1, 1, 1), (1, 2, 1), (1, 3, 2), (3, 5, 1), 
             Assert.Contains("Package # 1\n\u001B|N  2 x M Shirt\n  1 stained x M Shirt\n  2 x L Shirt\n\u001B|2CPackage # 2\n\u001B|N  7 x M Sheet\n", text);
             Assert.Contains(Line("Total Items", "12", 21), text);
             Assert.Contains("[Code39 2000000001]", text);
+
+            Execute("DELETE FROM Settings WHERE SettingName = 'Company Email'");
+            Assert.ThrowsAny<System.Exception>(() => Print(p => ReceiptPrinter.PrintDispatch(p, 1)));
         }
 
         [Fact]

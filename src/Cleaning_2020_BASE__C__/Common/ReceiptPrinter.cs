@@ -449,7 +449,7 @@ namespace Common
                 }
                 catch (Exception)
                 {
-                    return;
+                    throw;
                 }
             }
         }
