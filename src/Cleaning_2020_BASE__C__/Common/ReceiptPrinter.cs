@@ -34,55 +34,48 @@ namespace Common
                     return;
                 }
 
-                try
+                foreach (var typeCategory in db.InventoryItemTypeCategories.ToList())
                 {
-                    foreach (var typeCategory in db.InventoryItemTypeCategories.ToList())
+                    var invoiceItems = invoice.InvoiceItems.Where(t => t.InventoryItemType.InventoryItemTypeCategoryId == typeCategory.InventoryItemTypeCategoryId)
+                        .OrderBy(o => o.InventoryItemType.ItemType).ThenBy(t => t.InventoryItemType.InventoryItemTypeSize.OrderPriority)
+                        .ToList();
+
+                    if (invoiceItems.Count == 0)
                     {
-                        var invoiceItems = invoice.InvoiceItems.Where(t => t.InventoryItemType.InventoryItemTypeCategoryId == typeCategory.InventoryItemTypeCategoryId)
-                            .OrderBy(o => o.InventoryItemType.ItemType).ThenBy(t => t.InventoryItemType.InventoryItemTypeSize.OrderPriority)
-                            .ToList();
-
-                        if (invoiceItems.Count == 0)
-                        {
-                            continue;
-                        }
-
-                        sb.Append(PosPrint("|bC|4C|cA", invoice.Customer.Name, "\n"));
-                        sb.Append(PosPrint("|500uF"));
-                        sb.Append(PosPrint("|bC|2C|cA", typeCategory.Category, "\n|N"));
-                        sb.Append(PosPrint("|300uF|bC", DateTime.Now.ToString("dd/MMMM/yyyy  HH:mm",
-                                    new System.Globalization.DateTimeFormatInfo() { MonthDayPattern = "MMMM" }), "\n"));
-                        sb.Append(PosPrint("|500uF"));
-
-                        var totalItems = 0;
-                        var itemLabel = string.Empty;
-
-                        foreach (var item in invoiceItems)
-                        {
-                            if (itemLabel != item.InventoryItemType.ItemType)
-                            {
-                                sb.Append(PosPrint("|200uF"));
-                                sb.Append(PosPrint(item.InventoryItemType.ItemType, "\n"));
-                            }
-
-                            sb.Append(PosPrint(Justify(posPrinter.RecLineChars, $"  {item.InventoryItemType.InventoryItemTypeSize.Size}", $"x {item.ItemCount:N0}"), "\n"));
-                            totalItems += item.ItemCount;
-                            itemLabel = item.InventoryItemType.ItemType;
-                        }
-
-                        sb.Append(PosPrint("|200uF"));
-                        sb.Append(PosPrint("|bC|2C", Justify(posPrinter.RecLineChars / 2, ($"Total"), ($"{totalItems:N0}")), "\n"));
-                        sb.Append(PosPrint("|fP"));
+                        continue;
                     }
 
-                    posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
-                    posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
-                    posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+                    sb.Append(PosPrint("|bC|4C|cA", invoice.Customer.Name, "\n"));
+                    sb.Append(PosPrint("|500uF"));
+                    sb.Append(PosPrint("|bC|2C|cA", typeCategory.Category, "\n|N"));
+                    sb.Append(PosPrint("|300uF|bC", DateTime.Now.ToString("dd/MMMM/yyyy  HH:mm",
+                                new System.Globalization.DateTimeFormatInfo() { MonthDayPattern = "MMMM" }), "\n"));
+                    sb.Append(PosPrint("|500uF"));
+
+                    var totalItems = 0;
+                    var itemLabel = string.Empty;
+
+                    foreach (var item in invoiceItems)
+                    {
+                        if (itemLabel != item.InventoryItemType.ItemType)
+                        {
+                            sb.Append(PosPrint("|200uF"));
+                            sb.Append(PosPrint(item.InventoryItemType.ItemType, "\n"));
+                        }
+
+                        sb.Append(PosPrint(Justify(posPrinter.RecLineChars, $"  {item.InventoryItemType.InventoryItemTypeSize.Size}", $"x {item.ItemCount:N0}"), "\n"));
+                        totalItems += item.ItemCount;
+                        itemLabel = item.InventoryItemType.ItemType;
+                    }
+
+                    sb.Append(PosPrint("|200uF"));
+                    sb.Append(PosPrint("|bC|2C", Justify(posPrinter.RecLineChars / 2, ($"Total"), ($"{totalItems:N0}")), "\n"));
+                    sb.Append(PosPrint("|fP"));
                 }
-                catch (PosControlException ex)
-                {
-                    throw;
-                }
+
+                posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
+                posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
+                posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
             }
         }
 
@@ -99,66 +92,59 @@ namespace Common
                     return;
                 }
 
-                try
+                sb.Append(Header(posPrinter, false));
+                sb.Append(PosPrint("|4C", package.InvoiceItem.Invoice.Customer.Name, "\n", "|N"));
+
+                if (!string.IsNullOrEmpty(package.InvoiceItem.Invoice.Customer.AddressLine1))
                 {
-                    sb.Append(Header(posPrinter, false));
-                    sb.Append(PosPrint("|4C", package.InvoiceItem.Invoice.Customer.Name, "\n", "|N"));
-
-                    if (!string.IsNullOrEmpty(package.InvoiceItem.Invoice.Customer.AddressLine1))
-                    {
-                        sb.Append(PosPrint(package.InvoiceItem.Invoice.Customer.AddressLine1, "\n"));
-                    }
-
-                    if (!string.IsNullOrEmpty(package.InvoiceItem.Invoice.Customer.AddressLine2))
-                    {
-                        sb.Append(PosPrint(package.InvoiceItem.Invoice.Customer.AddressLine2, "\n"));
-                    }
-
-                    if (!string.IsNullOrEmpty(package.InvoiceItem.Invoice.Customer.AddressCity))
-                    {
-                        sb.Append(PosPrint(package.InvoiceItem.Invoice.Customer.AddressCity, "\n"));
-                    }
-
-                    if (!string.IsNullOrEmpty(package.InvoiceItem.Invoice.Customer.AddressPostCode))
-                    {
-                        sb.Append(PosPrint(package.InvoiceItem.Invoice.Customer.AddressPostCode, "\n"));
-                    }
-                    sb.Append(PosPrint("|200uF"));
-                    sb.Append(PosPrint("|500uF"));
-                    sb.Append(PosPrint("|2C|cA", "PACKAGE", "\n", "|N"));
-                    sb.Append(PosPrint("|200uF"));
-                    var workloadRef = package.InvoiceItem.Invoice.Workload.Reference;
-                    int workloadId = package.InvoiceItem.Invoice.WorkloadId;
-                    string workload = String.IsNullOrEmpty(workloadRef) ? Convert.ToString(workloadId) : workloadRef;
-                    int operId = package.InvoiceItem.Invoice.Workload.OperatorAuthoriseId;
-                    string oUser = db.OperatorLogins.Where(o => o.OperatorLoginId == operId).Select(s => s.Username).FirstOrDefault();
-                    sb.Append(PosPrint("|2C|cA", "WorkOrder Id: " + (workload) + " / " + oUser, "\n", "|N"));
-                    sb.Append(PosPrint("|500uF"));
-
-                    if (package.ItemCount > 0)
-                    {
-                        sb.Append(PosPrint("|2C", $"{package.ItemCount} x {package.InvoiceItem.InventoryItemType.InventoryItemTypeSize.Size} {package.InvoiceItem.InventoryItemType.ItemType}", "\n"));
-                        sb.Append(PosPrint("|500uF"));
-                    }
-
-                    if (package.ItemCountStain > 0)
-                    {
-                        sb.Append(PosPrint("|2C", "STAINED ITEMS", "\n", "|N"));
-                        sb.Append(PosPrint("|500uF"));
-                        sb.Append(PosPrint("|2C", $"{package.ItemCountStain} x {package.InvoiceItem.InventoryItemType.InventoryItemTypeSize.Size} {package.InvoiceItem.InventoryItemType.ItemType}", "\n"));
-                        sb.Append(PosPrint("|500uF"));
-                    }
-
-                    posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
-                    posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
-                    posPrinter.PrintBarCode(PrinterStation.Receipt, BarcodeGenerator.BarcodeValue(BarcodeGenerator.BarCodeType.Package, package.PackageId).ToString(), BarCodeSymbology.Code39, 1000, posPrinter.RecLineWidth, -2, BarCodeTextPosition.Below);
-                    posPrinter.PrintNormal(PrinterStation.Receipt, PosPrint("|fP"));
-                    posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+                    sb.Append(PosPrint(package.InvoiceItem.Invoice.Customer.AddressLine1, "\n"));
                 }
-                catch (PosControlException ex)
+
+                if (!string.IsNullOrEmpty(package.InvoiceItem.Invoice.Customer.AddressLine2))
                 {
-                    throw;
+                    sb.Append(PosPrint(package.InvoiceItem.Invoice.Customer.AddressLine2, "\n"));
                 }
+
+                if (!string.IsNullOrEmpty(package.InvoiceItem.Invoice.Customer.AddressCity))
+                {
+                    sb.Append(PosPrint(package.InvoiceItem.Invoice.Customer.AddressCity, "\n"));
+                }
+
+                if (!string.IsNullOrEmpty(package.InvoiceItem.Invoice.Customer.AddressPostCode))
+                {
+                    sb.Append(PosPrint(package.InvoiceItem.Invoice.Customer.AddressPostCode, "\n"));
+                }
+                sb.Append(PosPrint("|200uF"));
+                sb.Append(PosPrint("|500uF"));
+                sb.Append(PosPrint("|2C|cA", "PACKAGE", "\n", "|N"));
+                sb.Append(PosPrint("|200uF"));
+                var workloadRef = package.InvoiceItem.Invoice.Workload.Reference;
+                int workloadId = package.InvoiceItem.Invoice.WorkloadId;
+                string workload = String.IsNullOrEmpty(workloadRef) ? Convert.ToString(workloadId) : workloadRef;
+                int operId = package.InvoiceItem.Invoice.Workload.OperatorAuthoriseId;
+                string oUser = db.OperatorLogins.Where(o => o.OperatorLoginId == operId).Select(s => s.Username).FirstOrDefault();
+                sb.Append(PosPrint("|2C|cA", "WorkOrder Id: " + (workload) + " / " + oUser, "\n", "|N"));
+                sb.Append(PosPrint("|500uF"));
+
+                if (package.ItemCount > 0)
+                {
+                    sb.Append(PosPrint("|2C", $"{package.ItemCount} x {package.InvoiceItem.InventoryItemType.InventoryItemTypeSize.Size} {package.InvoiceItem.InventoryItemType.ItemType}", "\n"));
+                    sb.Append(PosPrint("|500uF"));
+                }
+
+                if (package.ItemCountStain > 0)
+                {
+                    sb.Append(PosPrint("|2C", "STAINED ITEMS", "\n", "|N"));
+                    sb.Append(PosPrint("|500uF"));
+                    sb.Append(PosPrint("|2C", $"{package.ItemCountStain} x {package.InvoiceItem.InventoryItemType.InventoryItemTypeSize.Size} {package.InvoiceItem.InventoryItemType.ItemType}", "\n"));
+                    sb.Append(PosPrint("|500uF"));
+                }
+
+                posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
+                posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
+                posPrinter.PrintBarCode(PrinterStation.Receipt, BarcodeGenerator.BarcodeValue(BarcodeGenerator.BarCodeType.Package, package.PackageId).ToString(), BarCodeSymbology.Code39, 1000, posPrinter.RecLineWidth, -2, BarCodeTextPosition.Below);
+                posPrinter.PrintNormal(PrinterStation.Receipt, PosPrint("|fP"));
+                posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
             }
         }
 
@@ -182,167 +168,158 @@ namespace Common
                     return;
                 }
 
+                sb.Append(Header(posPrinter, true));
+                sb.Append(PosPrint(operatorLogin.Username, "\n"));
+                sb.Append(PosPrint("|500uF"));
+                sb.Append(PosPrint("|4C", customer.Name, "\n", "|N"));
+                if (!string.IsNullOrEmpty(customer.AddressLine1)) { sb.Append(PosPrint(customer.AddressLine1, "\n")); }
+                if (!string.IsNullOrEmpty(customer.AddressLine2)) { sb.Append(PosPrint(customer.AddressLine2, "\n")); }
+                if (!string.IsNullOrEmpty(customer.AddressCity)) { sb.Append(PosPrint(customer.AddressCity, "\n")); }
+                if (!string.IsNullOrEmpty(customer.AddressPostCode)) { sb.Append(PosPrint(customer.AddressPostCode, "\n")); }
+                if (!string.IsNullOrEmpty(customer.VATNumber)) { sb.Append(PosPrint($"VAT no: {customer.VATNumber}", "\n")); }
+                sb.Append(PosPrint("|200uF"));
+                sb.Append(PosPrint("|500uF"));
+
+                var status = "";
+
+                if (!invoice.Printed) status = "TAX INVOICE";
+                else status = "COPY TAX INVOICE";
+
+                sb.Append(PosPrint("|2C|cA", status, "\n"));
+                sb.Append(PosPrint("|2C|cA", deliveryId.ToString(), "\n", "|N"));
+                sb.Append(PosPrint("|200uF"));
+
                 try
                 {
-                    sb.Append(Header(posPrinter, true));
-                    sb.Append(PosPrint(operatorLogin.Username, "\n"));
-                    sb.Append(PosPrint("|500uF"));
-                    sb.Append(PosPrint("|4C", customer.Name, "\n", "|N"));
-                    if (!string.IsNullOrEmpty(customer.AddressLine1)) { sb.Append(PosPrint(customer.AddressLine1, "\n")); }
-                    if (!string.IsNullOrEmpty(customer.AddressLine2)) { sb.Append(PosPrint(customer.AddressLine2, "\n")); }
-                    if (!string.IsNullOrEmpty(customer.AddressCity)) { sb.Append(PosPrint(customer.AddressCity, "\n")); }
-                    if (!string.IsNullOrEmpty(customer.AddressPostCode)) { sb.Append(PosPrint(customer.AddressPostCode, "\n")); }
-                    if (!string.IsNullOrEmpty(customer.VATNumber)) { sb.Append(PosPrint($"VAT no: {customer.VATNumber}", "\n")); }
-                    sb.Append(PosPrint("|200uF"));
-                    sb.Append(PosPrint("|500uF"));
+                    var workload = db.Workloads.Where(f => f.WorkloadId == invoice.WorkloadId).FirstOrDefault();
+                    var operId = workload != null ? workload.OperatorAuthoriseId : 0;
+                    string oUser = db.OperatorLogins.Where(o => o.OperatorLoginId == operId).Select(s => s.Username).FirstOrDefault();
 
-                    var status = "";
-
-                    if (!invoice.Printed) status = "TAX INVOICE";
-                    else status = "COPY TAX INVOICE";
-
-                    sb.Append(PosPrint("|2C|cA", status, "\n"));
-                    sb.Append(PosPrint("|2C|cA", deliveryId.ToString(), "\n", "|N"));
-                    sb.Append(PosPrint("|200uF"));
-
-                    try
+                    if (workload == null)
                     {
-                        var workload = db.Workloads.Where(f => f.WorkloadId == invoice.WorkloadId).FirstOrDefault();
-                        var operId = workload != null ? workload.OperatorAuthoriseId : 0;
-                        string oUser = db.OperatorLogins.Where(o => o.OperatorLoginId == operId).Select(s => s.Username).FirstOrDefault();
-
-                        if (workload == null)
-                        {
-                            sb.Append(PosPrint("|300uF|bC", "Pre List Number: "));
-                            sb.Append(PosPrint("|2C|cA", invoice.WorkloadId.ToString()));
-                            sb.Append(PosPrint("|300uF|bC", $" / {oUser}", "\n", "|N"));
-                        }
-                        else
-                        {
-                            var reference = workload.Reference;
-                            int wrkId = workload.WorkloadId;
-                            string wrkString = String.IsNullOrEmpty(reference) ? Convert.ToString(wrkId) : reference;
-                            sb.Append(PosPrint("|300uF|bC", "Pre List Number: "));
-                            sb.Append(PosPrint("|2C|cA", wrkString));
-                            sb.Append(PosPrint("|300uF|bC", $" / {oUser}", "\n", "|N"));
-                            string wrkType = db.WorkloadTypes.Where(w => w.WorkloadTypeId == workload.WorkloadTypeId).FirstOrDefault().Type;
-                            sb.Append(PosPrint("|300uF|bC", "Wash Type: " + wrkType, "\n", "|N"));
-                        }
-                        sb.Append(PosPrint("|300uF|bC", invoice.DateCreated.ToString(), "\n", "|N"));
-                        sb.Append(PosPrint("|500uF"));
-                    }
-                    catch { }
-
-                    var category = string.Empty;
-                    var type = string.Empty;
-
-                    var items = db.GetWorkloadInventoryForDispatches(deliveryId).ToList();
-                    var subTotal = 0.0;
-
-                    foreach (var item in items)
-                    {
-                        if (item.Category != category)
-                        {
-                            sb.Append(PosPrint("|200uF|2C", item.Category, "\n|N"));
-                        }
-
-                        if (item.ItemType != type)
-                        {
-                            sb.Append(PosPrint("|100uF", item.ItemType, "\n"));
-                        }
-
-                        if (item.ItemCount != null && item.ItemCount != 0)
-                        {
-                            var itemValue = (double)item.ItemCount.Value * item.Cost.Value / 100.0;
-                            subTotal += itemValue;
-                            var left = $"  {item.ItemCount} x {item.Size}";
-                            var right = $"R {itemValue.ToString("F")}";
-                            var printItem = Justify(posPrinter.RecLineChars, left, right);
-                            var row = PosPrint(printItem, "\n");
-                            sb.Append(row);
-                        }
-
-                        if (item.ItemCountStain != null && item.ItemCountStain != 0)
-                        {
-                            var itemValue = (double)item.ItemCountStain.Value * item.Cost.Value / 100.0;
-                            subTotal += itemValue;
-                            var left = $"  {item.ItemCountStain} Stained x {item.Size}";
-                            var right = $"R {itemValue.ToString("F")}";
-                            var printItem = Justify(posPrinter.RecLineChars, left, right);
-                            var row = PosPrint(printItem, "\n");
-                            sb.Append(row);
-                        }
-
-                        if (item.BadCount != 0 && item.BadCount - item.CondemnedPrinted > 0)
-                        {
-                            double itemValue = 0;
-                            subTotal += itemValue;
-                            var left = $"  {item.BadCount} Condemned x {item.Size}";
-                            var right = $"R {itemValue.ToString("F")}";
-                            var printItem = Justify(posPrinter.RecLineChars, left, right);
-                            var row = PosPrint(printItem, "\n");
-                            sb.Append(row);
-                        }
-
-                        type = item.ItemType;
-                        category = item.Category;
-                    }
-
-                    var vatRatio = 0.0;
-
-                    var vat = db.Settings.FirstOrDefault(s => s.SettingName == "VAT Amount");
-
-                    if (vat == null)
-                    {
-                        vatRatio = 0.14; // Default
+                        sb.Append(PosPrint("|300uF|bC", "Pre List Number: "));
+                        sb.Append(PosPrint("|2C|cA", invoice.WorkloadId.ToString()));
+                        sb.Append(PosPrint("|300uF|bC", $" / {oUser}", "\n", "|N"));
                     }
                     else
                     {
-                        vatRatio = Convert.ToDouble(vat.SettingValue);
+                        var reference = workload.Reference;
+                        int wrkId = workload.WorkloadId;
+                        string wrkString = String.IsNullOrEmpty(reference) ? Convert.ToString(wrkId) : reference;
+                        sb.Append(PosPrint("|300uF|bC", "Pre List Number: "));
+                        sb.Append(PosPrint("|2C|cA", wrkString));
+                        sb.Append(PosPrint("|300uF|bC", $" / {oUser}", "\n", "|N"));
+                        string wrkType = db.WorkloadTypes.Where(w => w.WorkloadTypeId == workload.WorkloadTypeId).FirstOrDefault().Type;
+                        sb.Append(PosPrint("|300uF|bC", "Wash Type: " + wrkType, "\n", "|N"));
                     }
-
-                    var vatValue = subTotal * vatRatio;
-                    var totalValue = subTotal + vatValue;
-
-                    sb.Append(PosPrint("|300uF|bC", Justify(posPrinter.RecLineChars, ($"SUB TOTAL"), ($"R {subTotal.ToString("F")}")), "\n"));
-                    sb.Append(PosPrint("|uC", Justify(posPrinter.RecLineChars, ($"+ VAT (" + (vatRatio.ToString()).Substring((vatRatio.ToString()).IndexOf(".") + 1) + "%)"), ($"R {vatValue.ToString("F")}")), "\n|N"));
-                    sb.Append(PosPrint("|100uF|bC|2C", Justify(posPrinter.RecLineChars / 2, ($"TOTAL"), ($"R {totalValue.ToString("F")}")), "\n|N|500uF"));
-
-                    if (items.Count(i1 => i1.Category == "Laundry") > 0)
-                    {
-                        var subtotalLaundry = items.Where(i => i.Category == "Laundry").Sum(result => ((result.ItemCount) * result.Cost.Value) / 100d).Value + items.Where(i => i.Category == "Laundry").Sum(result => ((result.ItemCountStain) * result.Cost.Value) / 100d).Value;
-                        var totalLaundryValue = subtotalLaundry + subtotalLaundry * vatRatio;
-                        sb.Append(PosPrint(Justify(posPrinter.RecLineChars, ($"Laundry"), ($"R {totalLaundryValue.ToString("F")}")), "\n"));
-                    }
-
-                    if (items.Count(i1 => i1.Category == "Linen") > 0)
-                    {
-                        var subtotalLinen = items.Where(i => i.Category == "Linen").Sum(result => ((result.ItemCount) * result.Cost.Value) / 100d).Value + items.Where(i => i.Category == "Linen").Sum(result => ((result.ItemCountStain) * result.Cost.Value) / 100d).Value;
-                        var totalLinenValue = subtotalLinen + subtotalLinen * vatRatio;
-                        sb.Append(PosPrint(Justify(posPrinter.RecLineChars, ($"Linen"), ($"R {totalLinenValue.ToString("F")}")), "\n"));
-                    }
-
-                    if (items.Count(i1 => i1.Category == "Food and Bev") > 0)
-                    {
-                        var subtotalFood = items.Where(i => i.Category == "Food and Bev").Sum(result => ((result.ItemCount) * result.Cost.Value) / 100d).Value + items.Where(i => i.Category == "Food and Bev").Sum(result => ((result.ItemCountStain) * result.Cost.Value) / 100d).Value;
-                        var totalFoodValue = subtotalFood + subtotalFood * vatRatio;
-                        sb.Append(PosPrint(Justify(posPrinter.RecLineChars, ($"Food and Bev"), ($"R {totalFoodValue.ToString("F")}")), "\n"));
-                    }
-
+                    sb.Append(PosPrint("|300uF|bC", invoice.DateCreated.ToString(), "\n", "|N"));
                     sb.Append(PosPrint("|500uF"));
-
-                    posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
-                    posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
-                    posPrinter.PrintBarCode(PrinterStation.Receipt, BarcodeGenerator.BarcodeValue(BarcodeGenerator.BarCodeType.Invoice, deliveryId).ToString(), BarCodeSymbology.Code39, 1000, posPrinter.RecLineWidth, -2, BarCodeTextPosition.Below);
-                    posPrinter.PrintNormal(PrinterStation.Receipt, PosPrint("|fP"));
-                    posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
-
                 }
-                catch (PosControlException ex)
+                catch { }
+
+                var category = string.Empty;
+                var type = string.Empty;
+
+                var items = db.GetWorkloadInventoryForDispatches(deliveryId).ToList();
+                var subTotal = 0.0;
+
+                foreach (var item in items)
                 {
-                    throw;
+                    if (item.Category != category)
+                    {
+                        sb.Append(PosPrint("|200uF|2C", item.Category, "\n|N"));
+                    }
+
+                    if (item.ItemType != type)
+                    {
+                        sb.Append(PosPrint("|100uF", item.ItemType, "\n"));
+                    }
+
+                    if (item.ItemCount != null && item.ItemCount != 0)
+                    {
+                        var itemValue = (double)item.ItemCount.Value * item.Cost.Value / 100.0;
+                        subTotal += itemValue;
+                        var left = $"  {item.ItemCount} x {item.Size}";
+                        var right = $"R {itemValue.ToString("F")}";
+                        var printItem = Justify(posPrinter.RecLineChars, left, right);
+                        var row = PosPrint(printItem, "\n");
+                        sb.Append(row);
+                    }
+
+                    if (item.ItemCountStain != null && item.ItemCountStain != 0)
+                    {
+                        var itemValue = (double)item.ItemCountStain.Value * item.Cost.Value / 100.0;
+                        subTotal += itemValue;
+                        var left = $"  {item.ItemCountStain} Stained x {item.Size}";
+                        var right = $"R {itemValue.ToString("F")}";
+                        var printItem = Justify(posPrinter.RecLineChars, left, right);
+                        var row = PosPrint(printItem, "\n");
+                        sb.Append(row);
+                    }
+
+                    if (item.BadCount != 0 && item.BadCount - item.CondemnedPrinted > 0)
+                    {
+                        double itemValue = 0;
+                        subTotal += itemValue;
+                        var left = $"  {item.BadCount} Condemned x {item.Size}";
+                        var right = $"R {itemValue.ToString("F")}";
+                        var printItem = Justify(posPrinter.RecLineChars, left, right);
+                        var row = PosPrint(printItem, "\n");
+                        sb.Append(row);
+                    }
+
+                    type = item.ItemType;
+                    category = item.Category;
                 }
 
+                var vatRatio = 0.0;
+
+                var vat = db.Settings.FirstOrDefault(s => s.SettingName == "VAT Amount");
+
+                if (vat == null)
+                {
+                    vatRatio = 0.14; // Default
+                }
+                else
+                {
+                    vatRatio = Convert.ToDouble(vat.SettingValue);
+                }
+
+                var vatValue = subTotal * vatRatio;
+                var totalValue = subTotal + vatValue;
+
+                sb.Append(PosPrint("|300uF|bC", Justify(posPrinter.RecLineChars, ($"SUB TOTAL"), ($"R {subTotal.ToString("F")}")), "\n"));
+                sb.Append(PosPrint("|uC", Justify(posPrinter.RecLineChars, ($"+ VAT (" + (vatRatio.ToString()).Substring((vatRatio.ToString()).IndexOf(".") + 1) + "%)"), ($"R {vatValue.ToString("F")}")), "\n|N"));
+                sb.Append(PosPrint("|100uF|bC|2C", Justify(posPrinter.RecLineChars / 2, ($"TOTAL"), ($"R {totalValue.ToString("F")}")), "\n|N|500uF"));
+
+                if (items.Count(i1 => i1.Category == "Laundry") > 0)
+                {
+                    var subtotalLaundry = items.Where(i => i.Category == "Laundry").Sum(result => ((result.ItemCount) * result.Cost.Value) / 100d).Value + items.Where(i => i.Category == "Laundry").Sum(result => ((result.ItemCountStain) * result.Cost.Value) / 100d).Value;
+                    var totalLaundryValue = subtotalLaundry + subtotalLaundry * vatRatio;
+                    sb.Append(PosPrint(Justify(posPrinter.RecLineChars, ($"Laundry"), ($"R {totalLaundryValue.ToString("F")}")), "\n"));
+                }
+
+                if (items.Count(i1 => i1.Category == "Linen") > 0)
+                {
+                    var subtotalLinen = items.Where(i => i.Category == "Linen").Sum(result => ((result.ItemCount) * result.Cost.Value) / 100d).Value + items.Where(i => i.Category == "Linen").Sum(result => ((result.ItemCountStain) * result.Cost.Value) / 100d).Value;
+                    var totalLinenValue = subtotalLinen + subtotalLinen * vatRatio;
+                    sb.Append(PosPrint(Justify(posPrinter.RecLineChars, ($"Linen"), ($"R {totalLinenValue.ToString("F")}")), "\n"));
+                }
+
+                if (items.Count(i1 => i1.Category == "Food and Bev") > 0)
+                {
+                    var subtotalFood = items.Where(i => i.Category == "Food and Bev").Sum(result => ((result.ItemCount) * result.Cost.Value) / 100d).Value + items.Where(i => i.Category == "Food and Bev").Sum(result => ((result.ItemCountStain) * result.Cost.Value) / 100d).Value;
+                    var totalFoodValue = subtotalFood + subtotalFood * vatRatio;
+                    sb.Append(PosPrint(Justify(posPrinter.RecLineChars, ($"Food and Bev"), ($"R {totalFoodValue.ToString("F")}")), "\n"));
+                }
+
+                sb.Append(PosPrint("|500uF"));
+
+                posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
+                posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
+                posPrinter.PrintBarCode(PrinterStation.Receipt, BarcodeGenerator.BarcodeValue(BarcodeGenerator.BarCodeType.Invoice, deliveryId).ToString(), BarCodeSymbology.Code39, 1000, posPrinter.RecLineWidth, -2, BarCodeTextPosition.Below);
+                posPrinter.PrintNormal(PrinterStation.Receipt, PosPrint("|fP"));
+                posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
             }
         }
 
@@ -362,95 +339,84 @@ namespace Common
 
                 DateTime dtPrint = invoice == null ? dispatch.Invoice.Workload.DateCreated : invoice.DateCreated;
 
-                try
+                sb.Append(Header(posPrinter, false));
+                sb.Append(PosPrint("|4C", dispatch.Invoice.Customer.Name, "\n", "|N"));
+
+                if (!string.IsNullOrEmpty(dispatch.Invoice.Customer.AddressLine1))
                 {
-                    sb.Append(Header(posPrinter, false));
-                    sb.Append(PosPrint("|4C", dispatch.Invoice.Customer.Name, "\n", "|N"));
-
-                    if (!string.IsNullOrEmpty(dispatch.Invoice.Customer.AddressLine1))
-                    {
-                        sb.Append(PosPrint(dispatch.Invoice.Customer.AddressLine1, "\n"));
-                    }
-
-                    if (!string.IsNullOrEmpty(dispatch.Invoice.Customer.AddressLine2))
-                    {
-                        sb.Append(PosPrint(dispatch.Invoice.Customer.AddressLine2, "\n"));
-                    }
-
-                    if (!string.IsNullOrEmpty(dispatch.Invoice.Customer.AddressCity))
-                    {
-                        sb.Append(PosPrint(dispatch.Invoice.Customer.AddressCity, "\n"));
-                    }
-
-                    if (!string.IsNullOrEmpty(dispatch.Invoice.Customer.AddressPostCode))
-                    {
-                        sb.Append(PosPrint(dispatch.Invoice.Customer.AddressPostCode, "\n"));
-                    }
-                    sb.Append(PosPrint("|200uF"));
-                    sb.Append(PosPrint("|500uF"));
-                    sb.Append(PosPrint("|2C|cA", "BAG", "\n", "|N"));
-                    sb.Append(PosPrint("|2C|cA", dispatch.BagSeal, "\n", "|N"));
-                    sb.Append(PosPrint("|200uF"));
-
-                    var workloadRef = dispatch.Invoice.Workload.Reference;
-                    int workloadId = dispatch.Invoice.WorkloadId;
-                    string workloadString = String.IsNullOrEmpty(workloadRef) ? Convert.ToString(workloadId) : workloadRef;
-                    int operId = dispatch.Invoice.Workload.OperatorAuthoriseId;
-                    string oUser = db.OperatorLogins.Where(o => o.OperatorLoginId == operId).Select(s => s.Username).FirstOrDefault();
-
-                    sb.Append(PosPrint("|200uF"));
-                    sb.Append(PosPrint("|300uF|bC", "Prelist No: "));
-                    sb.Append(PosPrint("|2C|cA", workloadString));
-                    sb.Append(PosPrint("|300uF|bC", " / " + oUser, "\n", "|N"));
-                    sb.Append(PosPrint("|300uF|bC", dtPrint.ToString(), "\n", "|N"));
-
-                    // Items
-                    var items = 0;
-                    long packageRef = 0;
-
-                    foreach (var package in db.vwDispatchBagPackageContents.Where(dp => dp.DispatchId == dispatchId).OrderBy(o1 => o1.BagNumber).ThenBy(o2 => o2.Category_OrderPriority).ThenBy(o3 => o3.ItemType).ThenBy(o4 => o4.Size_OrderPriority).ToList())
-                    {
-                        var package_ = db.Packages.FirstOrDefault(p => p.PackageId == package.PackageId);
-                        var bagNumber = (long)package.BagNumber;
-                        var itemsCount = (int)package.ItemCount;
-                        var itemsStainCount = (int)package_.ItemCountStain;
-                        var itemType = package.ItemType;
-                        var size = package.Size;
-
-                        if (bagNumber != packageRef) { sb.Append(PosPrint("|2C", ($"Package # "), bagNumber.ToString("N0"), "\n|N")); }
-
-                        if (itemsCount > 0)
-                        {
-                            items += itemsCount;
-                            sb.Append(PosPrint("  ", itemsCount.ToString("N0"), " x ", size, " ", itemType, "\n"));
-                        }
-
-                        if (itemsStainCount > 0)
-                        {
-                            items += itemsStainCount;
-                            sb.Append(PosPrint("  ", itemsStainCount.ToString("N0"), " stained x ", size, " ", itemType, "\n"));
-                        }
-
-                        packageRef = bagNumber;
-                    }
-
-                    sb.Append(PosPrint("|4C", Justify(posPrinter.RecLineChars / 2, ($"Total Items"), ($"{items:N0}")), "\n"));
-                    sb.Append(PosPrint("|500uF"));
-
-                    posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
-                    posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
-                    posPrinter.PrintBarCode(PrinterStation.Receipt, BarcodeGenerator.BarcodeValue(BarcodeGenerator.BarCodeType.Dispatch, dispatch.DispatchId).ToString(), BarCodeSymbology.Code39, 1000, posPrinter.RecLineWidth, -1, BarCodeTextPosition.Below);
-                    posPrinter.PrintNormal(PrinterStation.Receipt, PosPrint("|fP"));
-                    posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+                    sb.Append(PosPrint(dispatch.Invoice.Customer.AddressLine1, "\n"));
                 }
-                catch (PosControlException ex)
+
+                if (!string.IsNullOrEmpty(dispatch.Invoice.Customer.AddressLine2))
                 {
-                    throw;
+                    sb.Append(PosPrint(dispatch.Invoice.Customer.AddressLine2, "\n"));
                 }
-                catch (Exception)
+
+                if (!string.IsNullOrEmpty(dispatch.Invoice.Customer.AddressCity))
                 {
-                    throw;
+                    sb.Append(PosPrint(dispatch.Invoice.Customer.AddressCity, "\n"));
                 }
+
+                if (!string.IsNullOrEmpty(dispatch.Invoice.Customer.AddressPostCode))
+                {
+                    sb.Append(PosPrint(dispatch.Invoice.Customer.AddressPostCode, "\n"));
+                }
+                sb.Append(PosPrint("|200uF"));
+                sb.Append(PosPrint("|500uF"));
+                sb.Append(PosPrint("|2C|cA", "BAG", "\n", "|N"));
+                sb.Append(PosPrint("|2C|cA", dispatch.BagSeal, "\n", "|N"));
+                sb.Append(PosPrint("|200uF"));
+
+                var workloadRef = dispatch.Invoice.Workload.Reference;
+                int workloadId = dispatch.Invoice.WorkloadId;
+                string workloadString = String.IsNullOrEmpty(workloadRef) ? Convert.ToString(workloadId) : workloadRef;
+                int operId = dispatch.Invoice.Workload.OperatorAuthoriseId;
+                string oUser = db.OperatorLogins.Where(o => o.OperatorLoginId == operId).Select(s => s.Username).FirstOrDefault();
+
+                sb.Append(PosPrint("|200uF"));
+                sb.Append(PosPrint("|300uF|bC", "Prelist No: "));
+                sb.Append(PosPrint("|2C|cA", workloadString));
+                sb.Append(PosPrint("|300uF|bC", " / " + oUser, "\n", "|N"));
+                sb.Append(PosPrint("|300uF|bC", dtPrint.ToString(), "\n", "|N"));
+
+                // Items
+                var items = 0;
+                long packageRef = 0;
+
+                foreach (var package in db.vwDispatchBagPackageContents.Where(dp => dp.DispatchId == dispatchId).OrderBy(o1 => o1.BagNumber).ThenBy(o2 => o2.Category_OrderPriority).ThenBy(o3 => o3.ItemType).ThenBy(o4 => o4.Size_OrderPriority).ToList())
+                {
+                    var package_ = db.Packages.FirstOrDefault(p => p.PackageId == package.PackageId);
+                    var bagNumber = (long)package.BagNumber;
+                    var itemsCount = (int)package.ItemCount;
+                    var itemsStainCount = (int)package_.ItemCountStain;
+                    var itemType = package.ItemType;
+                    var size = package.Size;
+
+                    if (bagNumber != packageRef) { sb.Append(PosPrint("|2C", ($"Package # "), bagNumber.ToString("N0"), "\n|N")); }
+
+                    if (itemsCount > 0)
+                    {
+                        items += itemsCount;
+                        sb.Append(PosPrint("  ", itemsCount.ToString("N0"), " x ", size, " ", itemType, "\n"));
+                    }
+
+                    if (itemsStainCount > 0)
+                    {
+                        items += itemsStainCount;
+                        sb.Append(PosPrint("  ", itemsStainCount.ToString("N0"), " stained x ", size, " ", itemType, "\n"));
+                    }
+
+                    packageRef = bagNumber;
+                }
+
+                sb.Append(PosPrint("|4C", Justify(posPrinter.RecLineChars / 2, ($"Total Items"), ($"{items:N0}")), "\n"));
+                sb.Append(PosPrint("|500uF"));
+
+                posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
+                posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
+                posPrinter.PrintBarCode(PrinterStation.Receipt, BarcodeGenerator.BarcodeValue(BarcodeGenerator.BarCodeType.Dispatch, dispatch.DispatchId).ToString(), BarCodeSymbology.Code39, 1000, posPrinter.RecLineWidth, -1, BarCodeTextPosition.Below);
+                posPrinter.PrintNormal(PrinterStation.Receipt, PosPrint("|fP"));
+                posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
             }
         }
 
