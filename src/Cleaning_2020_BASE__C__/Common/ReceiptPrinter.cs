@@ -18,7 +18,7 @@ namespace Common
 
         private static string PosPrint(params string[] p)
         {
-            return string.Join(string.Empty, p.Select(o => o.ToString().Replace("|", "\u001B|")).ToArray());
+            return string.Join(string.Empty, p.Select(o => o.Replace("|", "\u001B|")).ToArray());
         }
 
         public static void PrintTrolleyNotes(PosPrinter posPrinter, int invoiceId)
@@ -69,7 +69,7 @@ namespace Common
                     }
 
                     sb.Append(PosPrint("|200uF"));
-                    sb.Append(PosPrint("|bC|2C", Justify(posPrinter.RecLineChars / 2, ($"Total"), ($"{totalItems:N0}")), "\n"));
+                    sb.Append(PosPrint("|bC|2C", Justify(posPrinter.RecLineChars / 2, "Total", $"{totalItems:N0}"), "\n"));
                     sb.Append(PosPrint("|fP"));
                 }
 
@@ -123,7 +123,7 @@ namespace Common
                 string workload = String.IsNullOrEmpty(workloadRef) ? Convert.ToString(workloadId) : workloadRef;
                 int operId = package.InvoiceItem.Invoice.Workload.OperatorAuthoriseId;
                 string oUser = db.OperatorLogins.Where(o => o.OperatorLoginId == operId).Select(s => s.Username).FirstOrDefault();
-                sb.Append(PosPrint("|2C|cA", "WorkOrder Id: " + (workload) + " / " + oUser, "\n", "|N"));
+                sb.Append(PosPrint("|2C|cA", "WorkOrder Id: " + workload + " / " + oUser, "\n", "|N"));
                 sb.Append(PosPrint("|500uF"));
 
                 if (package.ItemCount > 0)
@@ -288,29 +288,29 @@ namespace Common
                 var vatValue = subTotal * vatRatio;
                 var totalValue = subTotal + vatValue;
 
-                sb.Append(PosPrint("|300uF|bC", Justify(posPrinter.RecLineChars, ($"SUB TOTAL"), ($"R {subTotal.ToString("F")}")), "\n"));
-                sb.Append(PosPrint("|uC", Justify(posPrinter.RecLineChars, ($"+ VAT (" + (vatRatio.ToString()).Substring((vatRatio.ToString()).IndexOf(".") + 1) + "%)"), ($"R {vatValue.ToString("F")}")), "\n|N"));
-                sb.Append(PosPrint("|100uF|bC|2C", Justify(posPrinter.RecLineChars / 2, ($"TOTAL"), ($"R {totalValue.ToString("F")}")), "\n|N|500uF"));
+                sb.Append(PosPrint("|300uF|bC", Justify(posPrinter.RecLineChars, "SUB TOTAL", $"R {subTotal.ToString("F")}"), "\n"));
+                sb.Append(PosPrint("|uC", Justify(posPrinter.RecLineChars, "+ VAT (" + vatRatio.ToString().Substring(vatRatio.ToString().IndexOf(".") + 1) + "%)", $"R {vatValue.ToString("F")}"), "\n|N"));
+                sb.Append(PosPrint("|100uF|bC|2C", Justify(posPrinter.RecLineChars / 2, "TOTAL", $"R {totalValue.ToString("F")}"), "\n|N|500uF"));
 
                 if (items.Count(i1 => i1.Category == "Laundry") > 0)
                 {
-                    var subtotalLaundry = items.Where(i => i.Category == "Laundry").Sum(result => ((result.ItemCount) * result.Cost.Value) / 100d).Value + items.Where(i => i.Category == "Laundry").Sum(result => ((result.ItemCountStain) * result.Cost.Value) / 100d).Value;
+                    var subtotalLaundry = items.Where(i => i.Category == "Laundry").Sum(result => result.ItemCount * result.Cost.Value / 100d).Value + items.Where(i => i.Category == "Laundry").Sum(result => result.ItemCountStain * result.Cost.Value / 100d).Value;
                     var totalLaundryValue = subtotalLaundry + subtotalLaundry * vatRatio;
-                    sb.Append(PosPrint(Justify(posPrinter.RecLineChars, ($"Laundry"), ($"R {totalLaundryValue.ToString("F")}")), "\n"));
+                    sb.Append(PosPrint(Justify(posPrinter.RecLineChars, "Laundry", $"R {totalLaundryValue.ToString("F")}"), "\n"));
                 }
 
                 if (items.Count(i1 => i1.Category == "Linen") > 0)
                 {
-                    var subtotalLinen = items.Where(i => i.Category == "Linen").Sum(result => ((result.ItemCount) * result.Cost.Value) / 100d).Value + items.Where(i => i.Category == "Linen").Sum(result => ((result.ItemCountStain) * result.Cost.Value) / 100d).Value;
+                    var subtotalLinen = items.Where(i => i.Category == "Linen").Sum(result => result.ItemCount * result.Cost.Value / 100d).Value + items.Where(i => i.Category == "Linen").Sum(result => result.ItemCountStain * result.Cost.Value / 100d).Value;
                     var totalLinenValue = subtotalLinen + subtotalLinen * vatRatio;
-                    sb.Append(PosPrint(Justify(posPrinter.RecLineChars, ($"Linen"), ($"R {totalLinenValue.ToString("F")}")), "\n"));
+                    sb.Append(PosPrint(Justify(posPrinter.RecLineChars, "Linen", $"R {totalLinenValue.ToString("F")}"), "\n"));
                 }
 
                 if (items.Count(i1 => i1.Category == "Food and Bev") > 0)
                 {
-                    var subtotalFood = items.Where(i => i.Category == "Food and Bev").Sum(result => ((result.ItemCount) * result.Cost.Value) / 100d).Value + items.Where(i => i.Category == "Food and Bev").Sum(result => ((result.ItemCountStain) * result.Cost.Value) / 100d).Value;
+                    var subtotalFood = items.Where(i => i.Category == "Food and Bev").Sum(result => result.ItemCount * result.Cost.Value / 100d).Value + items.Where(i => i.Category == "Food and Bev").Sum(result => result.ItemCountStain * result.Cost.Value / 100d).Value;
                     var totalFoodValue = subtotalFood + subtotalFood * vatRatio;
-                    sb.Append(PosPrint(Justify(posPrinter.RecLineChars, ($"Food and Bev"), ($"R {totalFoodValue.ToString("F")}")), "\n"));
+                    sb.Append(PosPrint(Justify(posPrinter.RecLineChars, "Food and Bev", $"R {totalFoodValue.ToString("F")}"), "\n"));
                 }
 
                 sb.Append(PosPrint("|500uF"));
@@ -392,7 +392,7 @@ namespace Common
                     var itemType = package.ItemType;
                     var size = package.Size;
 
-                    if (bagNumber != packageRef) { sb.Append(PosPrint("|2C", ($"Package # "), bagNumber.ToString("N0"), "\n|N")); }
+                    if (bagNumber != packageRef) { sb.Append(PosPrint("|2C", "Package # ", bagNumber.ToString("N0"), "\n|N")); }
 
                     if (itemsCount > 0)
                     {
@@ -409,7 +409,7 @@ namespace Common
                     packageRef = bagNumber;
                 }
 
-                sb.Append(PosPrint("|4C", Justify(posPrinter.RecLineChars / 2, ($"Total Items"), ($"{items:N0}")), "\n"));
+                sb.Append(PosPrint("|4C", Justify(posPrinter.RecLineChars / 2, "Total Items", $"{items:N0}"), "\n"));
                 sb.Append(PosPrint("|500uF"));
 
                 posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
