@@ -241,9 +241,7 @@ namespace Common
                         subTotal += itemValue;
                         var left = $"  {item.ItemCount} x {item.Size}";
                         var right = $"R {itemValue.ToString("F")}";
-                        var printItem = Justify(posPrinter.RecLineChars, left, right);
-                        var row = PosPrint(printItem, "\n");
-                        sb.Append(row);
+                        sb.Append(PosPrint(Justify(posPrinter.RecLineChars, left, right), "\n"));
                     }
 
                     if (item.ItemCountStain != null && item.ItemCountStain != 0)
@@ -252,9 +250,7 @@ namespace Common
                         subTotal += itemValue;
                         var left = $"  {item.ItemCountStain} Stained x {item.Size}";
                         var right = $"R {itemValue.ToString("F")}";
-                        var printItem = Justify(posPrinter.RecLineChars, left, right);
-                        var row = PosPrint(printItem, "\n");
-                        sb.Append(row);
+                        sb.Append(PosPrint(Justify(posPrinter.RecLineChars, left, right), "\n"));
                     }
 
                     if (item.BadCount != 0 && item.BadCount - item.CondemnedPrinted > 0)
@@ -263,9 +259,7 @@ namespace Common
                         subTotal += itemValue;
                         var left = $"  {item.BadCount} Condemned x {item.Size}";
                         var right = $"R {itemValue.ToString("F")}";
-                        var printItem = Justify(posPrinter.RecLineChars, left, right);
-                        var row = PosPrint(printItem, "\n");
-                        sb.Append(row);
+                        sb.Append(PosPrint(Justify(posPrinter.RecLineChars, left, right), "\n"));
                     }
 
                     type = item.ItemType;
