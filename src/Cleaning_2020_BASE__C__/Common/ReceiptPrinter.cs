@@ -374,36 +374,36 @@ namespace Common
                 sb.Append(PosPrint("|300uF|bC", dtPrint.ToString(), "\n", "|N"));
 
                 // Items
-                var items = 0;
-                long packageRef = 0;
+                var totalItems = 0;
+                var previousBagNumber = 0;
 
-                foreach (var package in db.vwDispatchBagPackageContents.Where(dp => dp.DispatchId == dispatchId).OrderBy(o1 => o1.BagNumber).ThenBy(o2 => o2.Category_OrderPriority).ThenBy(o3 => o3.ItemType).ThenBy(o4 => o4.Size_OrderPriority).ToList())
+                foreach (var content in db.vwDispatchBagPackageContents.Where(dp => dp.DispatchId == dispatchId).OrderBy(o1 => o1.BagNumber).ThenBy(o2 => o2.Category_OrderPriority).ThenBy(o3 => o3.ItemType).ThenBy(o4 => o4.Size_OrderPriority).ToList())
                 {
-                    var package_ = db.Packages.FirstOrDefault(p => p.PackageId == package.PackageId);
-                    var bagNumber = (long)package.BagNumber;
-                    var itemsCount = (int)package.ItemCount;
-                    var itemsStainCount = (int)package_.ItemCountStain;
-                    var itemType = package.ItemType;
-                    var size = package.Size;
+                    var package = db.Packages.FirstOrDefault(p => p.PackageId == content.PackageId);
+                    var bagNumber = content.BagNumber;
+                    var itemsCount = content.ItemCount;
+                    var itemsStainCount = package.ItemCountStain;
+                    var itemType = content.ItemType;
+                    var size = content.Size;
 
-                    if (bagNumber != packageRef) { sb.Append(PosPrint("|2C", "Package # ", bagNumber.ToString("N0"), "\n|N")); }
+                    if (bagNumber != previousBagNumber) { sb.Append(PosPrint("|2C", "Package # ", bagNumber.ToString("N0"), "\n|N")); }
 
                     if (itemsCount > 0)
                     {
-                        items += itemsCount;
+                        totalItems += itemsCount;
                         sb.Append(PosPrint("  ", itemsCount.ToString("N0"), " x ", size, " ", itemType, "\n"));
                     }
 
                     if (itemsStainCount > 0)
                     {
-                        items += itemsStainCount;
+                        totalItems += itemsStainCount;
                         sb.Append(PosPrint("  ", itemsStainCount.ToString("N0"), " stained x ", size, " ", itemType, "\n"));
                     }
 
-                    packageRef = bagNumber;
+                    previousBagNumber = bagNumber;
                 }
 
-                sb.Append(PosPrint("|4C", Justify(posPrinter.RecLineChars / 2, "Total Items", $"{items:N0}"), "\n"));
+                sb.Append(PosPrint("|4C", Justify(posPrinter.RecLineChars / 2, "Total Items", $"{totalItems:N0}"), "\n"));
                 sb.Append(PosPrint("|500uF"));
 
                 posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
