@@ -52,7 +52,7 @@ CREATE TABLE WorkloadTypes (
 
 CREATE TABLE Workloads (
     WorkloadId int NOT NULL PRIMARY KEY,
-    WorkloadTypeId int NOT NULL REFERENCES WorkloadTypes,
+    WorkloadTypeId int NOT NULL,
     OperatorAuthoriseId int NOT NULL,
     Reference nvarchar(50) NULL,
     DateCreated datetime NOT NULL

@@ -92,14 +92,16 @@ INSERT INTO DispatchPackages VALUES (1, 1, 1), (1, 2, 1), (1, 3, 2), (3, 5, 1), 
         }
 
         [Fact]
-        public void PrintInvoice_PrintedInvoiceWithoutVatSetting_IsACopyAt14PercentWithoutCondemnedItems()
+        public void PrintInvoice_PrintedInvoiceWithoutVatSettingOrWashType_IsACopyAt14PercentWithItsDateAndNoCondemnedItems()
         {
-            Execute("DELETE FROM Settings WHERE SettingName = 'VAT Amount'");
+            Execute("DELETE FROM Settings WHERE SettingName = 'VAT Amount'; DELETE FROM WorkloadTypes");
 
             var text = Print(p => ReceiptPrinter.PrintInvoice(p, new OperatorLogin { Username = "clerk" }, 1, 2, 6));
 
             Assert.Contains("COPY TAX INVOICE\n", text);
             Assert.Contains("Pre List Number: \u001B|2C\u001B|cA2", text);
+            Assert.Contains("Wash Type: \n", text);
+            Assert.Contains(new System.DateTime(2026, 11, 3, 17, 0, 0) + "\n", text);
             Assert.Contains(Line("  4 x M", "R 20.00"), text);
             Assert.DoesNotContain("Condemned", text);
             Assert.Contains(Line("+ VAT (14%)", "R 2.80"), text);

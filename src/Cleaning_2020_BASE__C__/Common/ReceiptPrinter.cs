@@ -209,7 +209,7 @@ namespace Common
                         sb.Append(PosPrint("|300uF|bC", "Pre List Number: "));
                         sb.Append(PosPrint("|2C|cA", wrkString));
                         sb.Append(PosPrint("|300uF|bC", $" / {oUser}", "\n", "|N"));
-                        string wrkType = db.WorkloadTypes.Where(w => w.WorkloadTypeId == workload.WorkloadTypeId).FirstOrDefault().Type;
+                        string wrkType = db.WorkloadTypes.Where(w => w.WorkloadTypeId == workload.WorkloadTypeId).FirstOrDefault()?.Type;
                         sb.Append(PosPrint("|300uF|bC", "Wash Type: " + wrkType, "\n", "|N"));
                     }
                     sb.Append(PosPrint("|300uF|bC", invoice.DateCreated.ToString(), "\n", "|N"));
