@@ -46,6 +46,10 @@ namespace Microsoft.PointOfService
         {
         }
 
+        public void ClearOutput()
+        {
+        }
+
         public void PrintNormal(PrinterStation station, string data)
         {
             output.Write(data);

@@ -74,8 +74,16 @@ namespace Common
                 }
 
                 posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
-                posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
-                posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+                try
+                {
+                    posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
+                    posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+                }
+                catch
+                {
+                    posPrinter.ClearOutput();
+                    throw;
+                }
             }
         }
 
@@ -141,10 +149,18 @@ namespace Common
                 }
 
                 posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
-                posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
-                posPrinter.PrintBarCode(PrinterStation.Receipt, BarcodeGenerator.BarcodeValue(BarcodeGenerator.BarCodeType.Package, package.PackageId).ToString(), BarCodeSymbology.Code39, 1000, posPrinter.RecLineWidth, -2, BarCodeTextPosition.Below);
-                posPrinter.PrintNormal(PrinterStation.Receipt, PosPrint("|fP"));
-                posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+                try
+                {
+                    posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
+                    posPrinter.PrintBarCode(PrinterStation.Receipt, BarcodeGenerator.BarcodeValue(BarcodeGenerator.BarCodeType.Package, package.PackageId).ToString(), BarCodeSymbology.Code39, 1000, posPrinter.RecLineWidth, -2, BarCodeTextPosition.Below);
+                    posPrinter.PrintNormal(PrinterStation.Receipt, PosPrint("|fP"));
+                    posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+                }
+                catch
+                {
+                    posPrinter.ClearOutput();
+                    throw;
+                }
             }
         }
 
@@ -310,10 +326,18 @@ namespace Common
                 sb.Append(PosPrint("|500uF"));
 
                 posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
-                posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
-                posPrinter.PrintBarCode(PrinterStation.Receipt, BarcodeGenerator.BarcodeValue(BarcodeGenerator.BarCodeType.Invoice, deliveryId).ToString(), BarCodeSymbology.Code39, 1000, posPrinter.RecLineWidth, -2, BarCodeTextPosition.Below);
-                posPrinter.PrintNormal(PrinterStation.Receipt, PosPrint("|fP"));
-                posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+                try
+                {
+                    posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
+                    posPrinter.PrintBarCode(PrinterStation.Receipt, BarcodeGenerator.BarcodeValue(BarcodeGenerator.BarCodeType.Invoice, deliveryId).ToString(), BarCodeSymbology.Code39, 1000, posPrinter.RecLineWidth, -2, BarCodeTextPosition.Below);
+                    posPrinter.PrintNormal(PrinterStation.Receipt, PosPrint("|fP"));
+                    posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+                }
+                catch
+                {
+                    posPrinter.ClearOutput();
+                    throw;
+                }
             }
         }
 
@@ -407,10 +431,18 @@ namespace Common
                 sb.Append(PosPrint("|500uF"));
 
                 posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
-                posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
-                posPrinter.PrintBarCode(PrinterStation.Receipt, BarcodeGenerator.BarcodeValue(BarcodeGenerator.BarCodeType.Dispatch, dispatch.DispatchId).ToString(), BarCodeSymbology.Code39, 1000, posPrinter.RecLineWidth, -1, BarCodeTextPosition.Below);
-                posPrinter.PrintNormal(PrinterStation.Receipt, PosPrint("|fP"));
-                posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+                try
+                {
+                    posPrinter.PrintNormal(PrinterStation.Receipt, sb.ToString());
+                    posPrinter.PrintBarCode(PrinterStation.Receipt, BarcodeGenerator.BarcodeValue(BarcodeGenerator.BarCodeType.Dispatch, dispatch.DispatchId).ToString(), BarCodeSymbology.Code39, 1000, posPrinter.RecLineWidth, -1, BarCodeTextPosition.Below);
+                    posPrinter.PrintNormal(PrinterStation.Receipt, PosPrint("|fP"));
+                    posPrinter.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+                }
+                catch
+                {
+                    posPrinter.ClearOutput();
+                    throw;
+                }
             }
         }
 
