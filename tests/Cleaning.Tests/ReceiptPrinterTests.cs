@@ -9,7 +9,7 @@ namespace Common
     {
         private const string Rows = @"
 INSERT INTO Settings VALUES (1, 'Company Name', 'Test Laundry'), (2, 'Company Address', '9 Dock Road'), (3, 'Company Phone', '031 000'),
-    (4, 'Company Email', 'desk@test.example'), (5, 'Company VAT Number', 'VAT-1'), (6, 'VAT Amount', '0.15');
+    (4, 'Company Email', 'desk@test.example'), (5, 'Company VAT Number', 'VAT-1'), (6, 'VAT Amount', '0.1');
 INSERT INTO OperatorLogins VALUES (1, 'clerk'), (2, 'boss');
 INSERT INTO Customers VALUES (1, 'Hotel One', '1 Main Road', NULL, 'Durban', '4001', 'VAT-77');
 INSERT INTO InventoryItemTypeCategories VALUES (1, 'Laundry', 1), (2, 'Linen', 2), (3, 'Food and Bev', 3);
@@ -85,9 +85,9 @@ INSERT INTO DispatchPackages VALUES (1, 1, 1), (1, 2, 1), (1, 3, 2), (3, 5, 1), 
             Assert.Contains(Line("  7 x M", "R 35.00") + "\n" + Line("  2 Condemned x M", "R 0.00"), text);
             Assert.DoesNotContain("4 x M", text);
             Assert.Contains(Line("SUB TOTAL", "R 99.00"), text);
-            Assert.Contains(Line("+ VAT (15%)", "R 14.85"), text);
-            Assert.Contains(Line("TOTAL", "R 113.85", 21), text);
-            Assert.Contains(Line("Laundry", "R 73.60") + "\n" + Line("Linen", "R 40.25"), text);
+            Assert.Contains(Line("+ VAT (10%)", "R 9.90"), text);
+            Assert.Contains(Line("TOTAL", "R 108.90", 21), text);
+            Assert.Contains(Line("Laundry", "R 70.40") + "\n" + Line("Linen", "R 38.50"), text);
             Assert.Contains("[Code39 1000000005]", text);
         }
 

@@ -299,7 +299,7 @@ namespace Common
                 var totalValue = subTotal + vatValue;
 
                 sb.Append(PosPrint("|300uF|bC", Justify(posPrinter.RecLineChars, "SUB TOTAL", $"R {subTotal.ToString("F")}"), "\n"));
-                sb.Append(PosPrint("|uC", Justify(posPrinter.RecLineChars, "+ VAT (" + vatRatio.ToString().Substring(vatRatio.ToString().IndexOf(".") + 1) + "%)", $"R {vatValue.ToString("F")}"), "\n|N"));
+                sb.Append(PosPrint("|uC", Justify(posPrinter.RecLineChars, "+ VAT (" + (vatRatio * 100).ToString("0.##") + "%)", $"R {vatValue.ToString("F")}"), "\n|N"));
                 sb.Append(PosPrint("|100uF|bC|2C", Justify(posPrinter.RecLineChars / 2, "TOTAL", $"R {totalValue.ToString("F")}"), "\n|N|500uF"));
 
                 if (items.Count(i1 => i1.Category == "Laundry") > 0)
